@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
@@ -21,6 +25,8 @@ namespace Server.Tests
         {
             Directory.SetCurrentDirectory(Folder);
             Manager.Application_local_folder_path = Folder + Path.DirectorySeparatorChar;
+            Make_zip("Local DB Tamplate");
+            Make_zip("STM Software Programmer");
             Manager.Event_published += server_event =>
             {
                 lock (Events)
@@ -39,6 +45,45 @@ namespace Server.Tests
                 ["Robot_serial_port"] = ""
             });
             Wait_until_idle();
+        }
+
+        /// <summary>
+        /// Writes the zip file of that name into the program's folder, holding a folder of the
+        /// same name with one file.
+        /// </summary>
+        public void Make_zip(string name)
+        {
+            var source = Directory.CreateTempSubdirectory().FullName;
+            Directory.CreateDirectory(Path.Combine(source, name));
+            File.WriteAllText(Path.Combine(source, name, "file.txt"), name);
+            ZipFile.CreateFromDirectory(source, Path.Combine(Folder, name + ".zip"));
+        }
+
+        /// <summary>
+        /// Starts a program of the test (a server or the stand-in robot) that listens on a free
+        /// loopback port, given as {0} in its arguments, and waits until the port answers.
+        /// </summary>
+        public static Process Start_server(string file_name, string arguments, out int port)
+        {
+            var free_port = new TcpListener(IPAddress.Loopback, 0);
+            free_port.Start();
+            port = ((IPEndPoint) free_port.LocalEndpoint).Port;
+            free_port.Stop();
+            var process = Process.Start(file_name, string.Format(arguments, port));
+            var server_port = port;
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", server_port))
+                        return true;
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }, 10000), file_name + " did not start");
+            return process;
         }
 
         public List<T> Events_of<T>()
@@ -61,6 +106,11 @@ namespace Server.Tests
             Manager.Close_app_auto_reset_event.Reset();
             Manager.Robot_background_thread_pause_event.Set();
             Wait_until_idle();
+        }
+
+        public void Wait_for_event<T>(Func<T, bool> condition)
+        {
+            Assert.True(SpinWait.SpinUntil(() => Events_of<T>().Any(condition), 60000), "no such " + typeof(T).Name);
         }
 
         private static void Wait_until_idle()
