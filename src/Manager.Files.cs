@@ -13,8 +13,8 @@ namespace Server
         private static readonly HttpClient http_client = new HttpClient();
 
         /// <summary>
-        /// Sets Network_connection by opening a TCP connection to the remote files server. Never
-        /// throws: a failure is logged and leaves the connection false.
+        /// Sets Network_connection by opening a TCP connection to the remote files server, then
+        /// checks the remote SQL server. Never throws: failures are logged.
         /// </summary>
         public static void Check_network_connection()
         {
@@ -30,6 +30,7 @@ namespace Server
                 Network_connection = false;
                 Catch_exception(exception, "Check_network_connection");
             }
+            Check_remote_sql_server();
         }
 
         /// <summary>
