@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Linq;
 
 namespace Server
 {
@@ -13,9 +12,7 @@ namespace Server
         /// </summary>
         public static void Main()
         {
-            Manager.Event_published += server_event => Console.WriteLine(server_event.GetType().Name + ": " +
-                string.Join(", ", server_event.GetType().GetProperties()
-                    .Select(property => property.Name + " = " + property.GetValue(server_event))));
+            Manager.Event_published += Console.WriteLine;
             Manager.Start(ConfigurationManager.AppSettings);
             Console.ReadLine();
             Manager.Close_app_auto_reset_event.WaitOne();

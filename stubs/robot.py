@@ -28,9 +28,6 @@ with open(sys.argv[1]) as values_file:
 
 master, slave = pty.openpty()
 tty.setraw(slave)
-if os.path.lexists(sys.argv[2]):
-    os.remove(sys.argv[2])
-os.symlink(os.ttyname(slave), sys.argv[2])
 write_lock = threading.Lock()
 
 
@@ -46,6 +43,9 @@ def send_telemetry():
 
 
 threading.Thread(target=send_telemetry, daemon=True).start()
+if os.path.lexists(sys.argv[2]):
+    os.remove(sys.argv[2])
+os.symlink(os.ttyname(slave), sys.argv[2])
 received = b""
 while True:
     received += os.read(master, 1024)

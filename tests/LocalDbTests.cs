@@ -18,22 +18,13 @@ namespace Server.Tests
             this.fixture = fixture;
         }
 
-        private static void Execute(string database, string sql)
+        private static object Execute(string database, string sql)
         {
             using var connection = new SqliteConnection("Data Source=" + database);
             connection.Open();
             using var command = connection.CreateCommand();
             command.CommandText = sql;
-            command.ExecuteNonQuery();
-        }
-
-        private static long Count_rows(string database, string sql)
-        {
-            using var connection = new SqliteConnection("Data Source=" + database);
-            connection.Open();
-            using var command = connection.CreateCommand();
-            command.CommandText = sql;
-            return (long) command.ExecuteScalar();
+            return command.ExecuteScalar();
         }
 
         private int Copy_newer_remote_tables()
@@ -63,9 +54,9 @@ namespace Server.Tests
 
             Assert.Equal(2, Copy_newer_remote_tables());
             Assert.Equal(2, GlobalVariables.Tests_type_table.Rows.Count);
-            Assert.Equal(2, Count_rows(local,
+            Assert.Equal(2L, Execute(local,
                 "SELECT COUNT(*) FROM Tests_type WHERE id IN (1, 2) AND [last update date] IS NOT NULL"));
-            Assert.Equal(1, Count_rows(local, "SELECT COUNT(*) FROM Software_version WHERE version = '2.1'"));
+            Assert.Equal(1L, Execute(local, "SELECT COUNT(*) FROM Software_version WHERE version = '2.1'"));
 
             Assert.Equal(0, Copy_newer_remote_tables());
 
