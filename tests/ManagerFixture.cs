@@ -60,8 +60,8 @@ namespace Server.Tests
         }
 
         /// <summary>
-        /// Starts a program of the test (a server or the stand-in robot) that listens on a free
-        /// loopback port, given as {0} in its arguments, and waits until the port answers.
+        /// Starts a server program that listens on a free loopback port, given as {0} in its
+        /// arguments, and waits until the port answers.
         /// </summary>
         public static Process Start_server(string file_name, string arguments, out int port)
         {
