@@ -32,6 +32,7 @@ namespace Server
                 Robot.Telemetry_received += Add_telemetry_to_debug_rows;
                 Robot.Open(port_name);
                 Robot_info.Is_connected = true;
+                Robot_info.Robot_configuration_recived = false;
                 Robot_get_setting_enable = true;
                 Robot_background_thread_pause_event.Set();
             }

@@ -36,15 +36,15 @@ namespace Server
         /// </summary>
         public string Send_request(int timeout, params int[] fields)
         {
-            var request = string.Join(",", fields) + ",";
+            var request = string.Join(",", fields);
             while (answers.TryTake(out _))
             {
             }
-            serial_port.WriteLine(request.TrimEnd(','));
+            serial_port.WriteLine(request);
             var deadline = DateTime.Now.AddMilliseconds(timeout);
             while (answers.TryTake(out var answer, Math.Max(0, (int) (deadline - DateTime.Now).TotalMilliseconds)))
-                if (answer.StartsWith(request))
-                    return answer.Substring(request.Length);
+                if (answer.StartsWith(request + ","))
+                    return answer.Substring(request.Length + 1);
             return null;
         }
 
