@@ -41,9 +41,11 @@ namespace Server
             {
                 try
                 {
-                    // Blocks here after the idle branch resets this event; the loop resumes only
-                    // when another thread sets it.
+                    // Blocks here after an idle pass; the loop resumes only when another thread
+                    // sets this event. It is reset before the jobs are checked, so a signal set
+                    // during the pass is kept for the next one.
                     Robot_background_thread_pause_event.WaitOne(Timeout.Infinite);
+                    Robot_background_thread_pause_event.Reset();
                     Background_thread_state = GlobalVariables.BackgroundThreadState.Start;
                     // Robot configuration comes before everything else; if the search fails, the
                     // flag stays false and the search is retried on the next pass.
@@ -113,8 +115,8 @@ namespace Server
                     {
                         Background_thread_state = GlobalVariables.BackgroundThreadState.Download_files_tamlates;
                         Thread.Sleep(LONG_TIME_FOR_ROBOT_RESPONSE);
-                        // A failed extract is swallowed and the flag stays false, so it is retried
-                        // on every idle pass after the pause.
+                        // A failed extract is logged and the flag stays false, so it is retried
+                        // on every pass after the pause.
                         try
                         {
                             Extract_zip_file(Application_local_folder_path + "Local DB Tamplate.zip",
@@ -123,7 +125,7 @@ namespace Server
                         }
                         catch (Exception e1)
                         {
-                            // ignored
+                            Catch_exception(e1, "Background_tasks_handler");
                         }
                     }
                     else if (Remote_sql_server_connection && Remote_sql_server_tables_to_backup.Count() > 0 &&
@@ -156,10 +158,11 @@ namespace Server
                                 Remote_sql_server_tables_to_backup.Count, null, true));
                             var external_sql_table = Remote_sql_server_tables_to_backup.First().Table;
                             // Adds a "last update date" column stamped with the current local time
-                            // in dd/MM/yyyy HH:mm:ss, e.g. 05/03/2024 14:07:09. Adding the column
-                            // again to the same table would throw, and the outer catch would then
-                            // log the error and retry the same first table on the next pass.
-                            external_sql_table.Columns.Add("last update date");
+                            // in dd/MM/yyyy HH:mm:ss, e.g. 05/03/2024 14:07:09. If the backup throws,
+                            // the outer catch logs the error and the same first table, which already
+                            // has the column, is retried on the next pass.
+                            if (!external_sql_table.Columns.Contains("last update date"))
+                                external_sql_table.Columns.Add("last update date");
                             foreach (DataRow dr in Remote_sql_server_tables_to_backup.First().Table.Rows)
                                 dr["last update date"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
                             access_device.Backup_sql_table_to_mdb_files(external_sql_table,
@@ -196,14 +199,13 @@ namespace Server
                     }
                     else
                     {
-                        // Idle: signal that closing is allowed, report zero pending downloads,
-                        // then pause the loop until it is set again.
+                        // Idle: signal that closing is allowed and report zero pending downloads;
+                        // the loop then pauses until the pause event is set again.
                         Background_thread_state = GlobalVariables.BackgroundThreadState.Finish;
                         Close_app_auto_reset_event.Set();
                         Publish(new ServerPropertiesEvent(GlobalVariables.Tests_type_table,
                             GlobalVariables.Software_version_table, string.Empty, Network_connection, Work_offline,
                             false, 0));
-                        Robot_background_thread_pause_event.Reset();
                     }
                     Add_line_to_log_file("Background Thread State", Background_thread_state.ToString());
                 }
@@ -213,6 +215,8 @@ namespace Server
                     // its pending item or flag, so it is retried on the next pass.
                     Catch_exception(exception, "Background_tasks_handler", 2123, "Background Thread");
                 }
+                if (Background_thread_state != GlobalVariables.BackgroundThreadState.Finish)
+                    Robot_background_thread_pause_event.Set();
 
             }
             // ReSharper disable once FunctionNeverReturns

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Server.Events;
 using Xunit;
 
@@ -60,10 +61,17 @@ namespace Server.Tests
         {
             Directory.Delete(Path.Combine(fixture.Folder, "Local DB\\"), true);
             Directory.Delete(Path.Combine(fixture.Folder, @"C:\RenbeLio\"), true);
+            var zip = Path.Combine(fixture.Folder, "Local DB Tamplate.zip");
+            File.Move(zip, zip + ".moved");
             Manager.Check_for_local_files();
             Assert.False(Manager.Local_db_tamplates_exist);
             Assert.False(Manager.Stm_files_exist);
 
+            // A zip that can't be unpacked is logged, and unpacked once it is there.
+            Manager.Robot_background_thread_pause_event.Set();
+            Assert.True(SpinWait.SpinUntil(
+                () => ManagerFixture.Log_text().Contains("FileNotFoundException: Could not find file '" + zip), 60000));
+            File.Move(zip + ".moved", zip);
             ManagerFixture.Run_loop_until_idle();
 
             Assert.True(File.Exists(Path.Combine(fixture.Folder, "Local DB\\", "Local DB Tamplate", "file.txt")));

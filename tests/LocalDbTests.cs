@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Microsoft.Data.Sqlite;
 using Server.Events;
 using Xunit;
@@ -64,6 +65,20 @@ namespace Server.Tests
                              DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss") + "' WHERE name = 'Tests_type'");
             Assert.Equal(1, Copy_newer_remote_tables());
             Assert.Equal(2, Regex.Matches(ManagerFixture.Log_text(), "Local Db Test - Table name - Tests_type").Count);
+
+            // A backup that throws once is retried on the next pass, with the same queued table.
+            var failures_before = Regex.Matches(ManagerFixture.Log_text(), @"\(2123\)").Count;
+            File.Move(local, local + ".moved");
+            Directory.CreateDirectory(local);
+            Execute(catalog, "UPDATE Tests_type SET name = 'motor' WHERE id = 2");
+            Manager.Check_network_connection();
+            Manager.Robot_background_thread_pause_event.Set();
+            Assert.True(SpinWait.SpinUntil(
+                () => Regex.Matches(ManagerFixture.Log_text(), @"\(2123\)").Count > failures_before, 60000));
+            Directory.Delete(local);
+            File.Move(local + ".moved", local);
+            ManagerFixture.Run_loop_until_idle();
+            Assert.Equal(1L, Execute(local, "SELECT COUNT(*) FROM Tests_type WHERE name = 'motor'"));
         }
     }
 }
