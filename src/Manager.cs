@@ -183,7 +183,7 @@ namespace Server
                             Stm_files_exist = true;
                             Add_line_to_log_file("Check For STM Files", "State - " + Stm_files_exist);
                         }
-                        catch (Exception e1)
+                        catch (Exception)
                         {
                             Add_line_to_log_file("Check For STM Files", "State - " + Stm_files_exist);
                         }
